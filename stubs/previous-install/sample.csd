@@ -1,0 +1,1 @@
+Stand-in .csd file, copied to the catch-all folder.
