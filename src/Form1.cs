@@ -145,7 +145,7 @@ namespace csFileMover
             var fbd = new FolderBrowserDialog
             {
                 SelectedPath = CCBLoc.Text,
-                Description = "Select where Standards will be stored"
+                Description = "Select where Custom Cabinets will be stored"
             };
             if (fbd.ShowDialog() == DialogResult.OK)
             {
@@ -196,7 +196,7 @@ namespace csFileMover
             }
 
             var sorcFileName   = Path.Combine(oldPath, filename);
-            var targetFileName = Path.Combine(targetPath, filename);
+            var targetFileName = Path.Combine(targetPath, Path.GetFileName(filename));
 
             if (File.Exists(targetFileName))
             {
