@@ -76,6 +76,23 @@ namespace csFileMover.Tests
             Assert.True(ClickAndAccept("OldCS_Loc_Browse"));
         }
 
+        /// <summary>
+        /// Points the three destination boxes into the temporary folder, reads the list from
+        /// old there and presses Start Copy; returns the Jobs folder.
+        /// </summary>
+        string CopyFrom(string old)
+        {
+            form.Controls["JobLoc"].Text  = Path.Combine(temp, "Jobs");
+            form.Controls["StanLoc"].Text = Path.Combine(temp, "Standards");
+            form.Controls["CCBLoc"].Text  = Path.Combine(temp, "Custom Cabinets");
+            BrowsePreviousLocation(Path.Combine(temp, old));
+            Assert.True(ClickAndAccept("StartCopy"));
+            return Path.Combine(temp, "Jobs");
+        }
+
+        static string[] FileNames(string folder) =>
+            Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal).ToArray();
+
         [Fact]
         public void Start_ShowsRegistryInstallLocationAndFoldersUnderHome()
         {
@@ -109,6 +126,43 @@ namespace csFileMover.Tests
             form.Controls["CCBLoc"].Text = temp;
             Assert.True(ClickAndAccept("CCBLoc_Browse", () => form.Controls["CCBLoc"].Text = "changed"));
             Assert.Equal(temp, Box("CCBLoc"));
+        }
+
+        [Fact]
+        public void StartCopy_SendsEachListedFileToTheFolderForItsExtension()
+        {
+            foreach (var name in new[] { "top.job", "Shop.stn", "ff_fac.stn", "x.csd", "names.nam", "readme.txt" })
+                MakeFile("old", name);
+            var kitchen = MakeFile("old", "MyJobs", "Kitchen.JOB");
+            MakeFile("old", "MyStandards", "Mine.stn");
+            MakeFile("old", "MyCabs", "Corner.ccb");
+
+            var jobs = CopyFrom("old");
+
+            Assert.Equal(new[] { "Kitchen.JOB", "top.job" }, FileNames(jobs));
+            Assert.Equal(kitchen, File.ReadAllText(Path.Combine(jobs, "Kitchen.JOB")));
+            Assert.Equal(new[] { "Mine.stn", "Shop.stn" }, FileNames(Path.Combine(temp, "Standards")));
+            Assert.Equal(new[] { "Corner.ccb" }, FileNames(Path.Combine(temp, "Custom Cabinets")));
+            var catchall = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Cabinet Solutions", "Designer");
+            Assert.Equal(new[] { "names.nam", "x.csd" }, FileNames(catchall));
+        }
+
+        [Fact]
+        public void StartCopy_KeepsNewerTarget_AndReplacesOlderOne()
+        {
+            var newerSource = MakeFile("old", "newer.job");
+            var olderSource = MakeFile("old", "older.job");
+            var newerTarget = MakeFile("Jobs", "newer.job");
+            var olderTarget = MakeFile("Jobs", "older.job");
+            File.WriteAllText(newerTarget, "kept");
+            File.WriteAllText(olderTarget, "replaced");
+            File.SetLastWriteTime(newerTarget, File.GetLastWriteTime(newerSource).AddHours(1));
+            File.SetLastWriteTime(olderTarget, File.GetLastWriteTime(olderSource).AddHours(-1));
+
+            CopyFrom("old");
+
+            Assert.Equal("kept", File.ReadAllText(newerTarget));
+            Assert.Equal(olderSource, File.ReadAllText(olderTarget));
         }
     }
 }
