@@ -18,6 +18,7 @@ namespace csFileMover.Tests
     {
         readonly Form1 form = new Form1();
         readonly string temp = Path.Combine(Path.GetTempPath(), "csFileMover-" + Guid.NewGuid());
+        readonly string designer = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Cabinet Solutions", "Designer");
 
         public Form1Tests()
         {
@@ -78,16 +79,15 @@ namespace csFileMover.Tests
 
         /// <summary>
         /// Points the three destination boxes into the temporary folder, reads the list from
-        /// old there and presses Start Copy; returns the Jobs folder.
+        /// old there and presses Start Copy.
         /// </summary>
-        string CopyFrom(string old)
+        void CopyFrom(string old)
         {
             form.Controls["JobLoc"].Text  = Path.Combine(temp, "Jobs");
             form.Controls["StanLoc"].Text = Path.Combine(temp, "Standards");
             form.Controls["CCBLoc"].Text  = Path.Combine(temp, "Custom Cabinets");
             BrowsePreviousLocation(Path.Combine(temp, old));
             Assert.True(ClickAndAccept("StartCopy"));
-            return Path.Combine(temp, "Jobs");
         }
 
         static string[] FileNames(string folder) =>
@@ -96,7 +96,6 @@ namespace csFileMover.Tests
         [Fact]
         public void Start_ShowsRegistryInstallLocationAndFoldersUnderHome()
         {
-            var designer = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Cabinet Solutions", "Designer");
             Assert.Equal("stubs/previous-install", Box("OldCS_loc"));
             Assert.Equal(Path.Combine(designer, "Jobs"), Box("JobLoc"));
             Assert.Equal(Path.Combine(designer, "Standards"), Box("StanLoc"));
@@ -137,14 +136,14 @@ namespace csFileMover.Tests
             MakeFile("old", "MyStandards", "Mine.stn");
             MakeFile("old", "MyCabs", "Corner.ccb");
 
-            var jobs = CopyFrom("old");
+            CopyFrom("old");
 
+            var jobs = Path.Combine(temp, "Jobs");
             Assert.Equal(new[] { "Kitchen.JOB", "top.job" }, FileNames(jobs));
             Assert.Equal(kitchen, File.ReadAllText(Path.Combine(jobs, "Kitchen.JOB")));
             Assert.Equal(new[] { "Mine.stn", "Shop.stn" }, FileNames(Path.Combine(temp, "Standards")));
             Assert.Equal(new[] { "Corner.ccb" }, FileNames(Path.Combine(temp, "Custom Cabinets")));
-            var catchall = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Cabinet Solutions", "Designer");
-            Assert.Equal(new[] { "names.nam", "x.csd" }, FileNames(catchall));
+            Assert.Equal(new[] { "names.nam", "x.csd" }, FileNames(designer));
         }
 
         [Fact]
