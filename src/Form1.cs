@@ -95,7 +95,7 @@ namespace csFileMover
             foreach (string s in lstFiles)
             {
                 if (goodExtensionList.Contains(Path.GetExtension(s).ToLower()))
-                    myFiles.Add(s.Replace(OldCS_loc.Text + Path.DirectorySeparatorChar.ToString(), ""));
+                    myFiles.Add(s.Replace(OldCS_loc.Text.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar.ToString(), ""));
             }
 
         }

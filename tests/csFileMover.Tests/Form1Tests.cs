@@ -115,6 +115,9 @@ namespace csFileMover.Tests
             Assert.Equal(old, Box("OldCS_loc"));
             Assert.Equal(new[] { "MyCabs/b.ccb", "a.JOB" }, ListedFiles().OrderBy(f => f, StringComparer.Ordinal));
 
+            BrowsePreviousLocation(old + Path.DirectorySeparatorChar);
+            Assert.Equal(new[] { "MyCabs/b.ccb", "a.JOB" }, ListedFiles().OrderBy(f => f, StringComparer.Ordinal));
+
             BrowsePreviousLocation(Path.Combine(temp, "missing"));
             Assert.Empty(ListedFiles());
         }
