@@ -156,6 +156,7 @@ namespace csFileMover
         private void StartCopy_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
+            var failed = new List<string>();
 
             foreach (String filename in myFiles)
             {
@@ -181,18 +182,31 @@ namespace csFileMover
                         break;
                 }
 
-                CopyFileIfNewer(filename, OldCS_loc.Text, dirname);
+                if (!CopyFileIfNewer(filename, OldCS_loc.Text, dirname))
+                    failed.Add(filename);
             }
 
             Cursor = Cursors.Default;
-            MessageBox.Show("All files have been copied");
+            MessageBox.Show(failed.Count == 0 ? "All files have been copied"
+                : "These files could not be copied:" + Environment.NewLine + string.Join(Environment.NewLine, failed));
         }
 
-        private void CopyFileIfNewer(string filename, string oldPath, string targetPath)
+        /// <summary>
+        /// Returns false when the file could not be copied; a newer target kept counts as done.
+        /// </summary>
+        private bool CopyFileIfNewer(string filename, string oldPath, string targetPath)
         {
             if (!Directory.Exists(targetPath))
             {
-                Directory.CreateDirectory(targetPath);
+                try
+                {
+                    Directory.CreateDirectory(targetPath);
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException
+                                           || ex is ArgumentException || ex is NotSupportedException)
+                {
+                    return false;
+                }
             }
 
             var sorcFileName   = Path.Combine(oldPath, filename);
@@ -207,49 +221,49 @@ namespace csFileMover
                     // Equal times do not return, so a file with the same timestamp is copied
                     // again.
                     if (sourceTime < targetTime)
-                        return;
+                        return true;
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    return;
+                    return false;
                 }
 
                 try
                 {
                     File.Copy(sorcFileName, targetFileName, true);
+                    return true;
                 }
                 catch (FileNotFoundException)
                 {
-                    return;
+                    return false;
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    return;
+                    return false;
                 }
                 catch (IOException)
                 {
-                    return;
+                    return false;
                 }
             }
 
-            // File.Copy without overwrite throws IOException when the target exists, and that is
-            // swallowed like the other errors.
             try
             {
                 File.Copy(sorcFileName, targetFileName);
             }
             catch (FileNotFoundException)
             {
-                // Skip
+                return false;
             }
             catch (UnauthorizedAccessException)
             {
-                // Eat errors
+                return false;
             }
             catch (IOException)
             {
-                // Swallow
+                return false;
             }
+            return true;
         }
     }
 }

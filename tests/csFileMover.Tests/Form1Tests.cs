@@ -36,9 +36,9 @@ namespace csFileMover.Tests
 
         /// <summary>
         /// Presses the button and accepts the modal dialog that it opens, after running
-        /// whileOpen; returns whether a dialog was accepted.
+        /// whileOpen on it; returns whether a dialog was accepted.
         /// </summary>
-        bool ClickAndAccept(string button, Action whileOpen = null)
+        bool ClickAndAccept(string button, Action<Form> whileOpen = null)
         {
             var accepted = false;
             using (var timer = new Timer { Interval = 100 })
@@ -49,7 +49,7 @@ namespace csFileMover.Tests
                     if (dialog == null)
                         return;
                     timer.Stop();
-                    whileOpen?.Invoke();
+                    whileOpen?.Invoke(dialog);
                     accepted = true;
                     ((Button)dialog.AcceptButton).PerformClick();
                 };
@@ -79,15 +79,20 @@ namespace csFileMover.Tests
 
         /// <summary>
         /// Points the three destination boxes into the temporary folder, reads the list from
-        /// old there and presses Start Copy.
+        /// old there, runs beforeCopy and presses Start Copy; returns the message shown at the
+        /// end (read from the field where Mono's message box keeps it).
         /// </summary>
-        void CopyFrom(string old)
+        string CopyFrom(string old, Action beforeCopy = null)
         {
             form.Controls["JobLoc"].Text  = Path.Combine(temp, "Jobs");
             form.Controls["StanLoc"].Text = Path.Combine(temp, "Standards");
             form.Controls["CCBLoc"].Text  = Path.Combine(temp, "Custom Cabinets");
             BrowsePreviousLocation(Path.Combine(temp, old));
-            Assert.True(ClickAndAccept("StartCopy"));
+            beforeCopy?.Invoke();
+            string message = null;
+            Assert.True(ClickAndAccept("StartCopy", dialog => message = (string)dialog.GetType()
+                .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)));
+            return message;
         }
 
         static string[] FileNames(string folder) =>
@@ -126,7 +131,7 @@ namespace csFileMover.Tests
         public void BrowseDestination_PutsAcceptedFolderInItsBox()
         {
             form.Controls["CCBLoc"].Text = temp;
-            Assert.True(ClickAndAccept("CCBLoc_Browse", () => form.Controls["CCBLoc"].Text = "changed"));
+            Assert.True(ClickAndAccept("CCBLoc_Browse", _ => form.Controls["CCBLoc"].Text = "changed"));
             Assert.Equal(temp, Box("CCBLoc"));
         }
 
@@ -139,7 +144,7 @@ namespace csFileMover.Tests
             MakeFile("old", "MyStandards", "Mine.stn");
             MakeFile("old", "MyCabs", "Corner.ccb");
 
-            CopyFrom("old");
+            Assert.Equal("All files have been copied", CopyFrom("old"));
 
             var jobs = Path.Combine(temp, "Jobs");
             Assert.Equal(new[] { "Kitchen.JOB", "top.job" }, FileNames(jobs));
@@ -161,10 +166,23 @@ namespace csFileMover.Tests
             File.SetLastWriteTime(newerTarget, File.GetLastWriteTime(newerSource).AddHours(1));
             File.SetLastWriteTime(olderTarget, File.GetLastWriteTime(olderSource).AddHours(-1));
 
-            CopyFrom("old");
+            Assert.Equal("All files have been copied", CopyFrom("old"));
 
             Assert.Equal("kept", File.ReadAllText(newerTarget));
             Assert.Equal(olderSource, File.ReadAllText(olderTarget));
+        }
+
+        [Fact]
+        public void StartCopy_NamesTheFilesThatCouldNotBeCopied()
+        {
+            MakeFile("old", "copied.job");
+            var gone = MakeFile("old", "MyJobs", "gone.job");
+
+            var message = CopyFrom("old", () => File.Delete(gone));
+
+            Assert.True(File.Exists(Path.Combine(temp, "Jobs", "copied.job")));
+            Assert.NotEqual("All files have been copied", message);
+            Assert.Contains(Path.Combine("MyJobs", "gone.job"), message);
         }
     }
 }
