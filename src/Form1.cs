@@ -209,14 +209,14 @@ namespace csFileMover
                 }
             }
 
-            var sorcFileName   = Path.Combine(oldPath, filename);
+            var sourceFileName = Path.Combine(oldPath, filename);
             var targetFileName = Path.Combine(targetPath, Path.GetFileName(filename));
 
             if (File.Exists(targetFileName))
             {
                 try
                 {
-                    var sourceTime =  File.GetLastWriteTime(sorcFileName);
+                    var sourceTime =  File.GetLastWriteTime(sourceFileName);
                     var targetTime =  File.GetLastWriteTime(targetFileName);
                     // Equal times do not return, so a file with the same timestamp is copied
                     // again.
@@ -230,7 +230,7 @@ namespace csFileMover
 
                 try
                 {
-                    File.Copy(sorcFileName, targetFileName, true);
+                    File.Copy(sourceFileName, targetFileName, true);
                     return true;
                 }
                 catch (FileNotFoundException)
@@ -249,7 +249,7 @@ namespace csFileMover
 
             try
             {
-                File.Copy(sorcFileName, targetFileName);
+                File.Copy(sourceFileName, targetFileName);
             }
             catch (FileNotFoundException)
             {
